@@ -27,7 +27,7 @@ public class Paddlecontrol : MonoBehaviour {
 		if (collision.gameObject.tag == "ball") { 
 
 			GameObject turn = GameObject.Find("GUI Text 1");
-			GUIText ptextcomp= turn.GetComponent<GUIText> ()as GUIText;
+			GUIText ptextcomp= turn.GetComponent<GUIText> ();
 			// Increments before the text is built, so the first hit shows 1.
 			ptextcomp.text = "Paddle Score:"+ (pscore+=1);
 		

@@ -26,9 +26,9 @@ public class Paddlecontrol2 : MonoBehaviour {
 		if (collision.gameObject.tag == "ball") { 
 
 			// Adds to the score on "Cube 1", so both paddles share one paddle count and one label.
-			Paddlecontrol getscore = GameObject.Find("Cube 1").GetComponent<Paddlecontrol>()as Paddlecontrol;
+			Paddlecontrol getscore = GameObject.Find("Cube 1").GetComponent<Paddlecontrol>();
 			GameObject turn = GameObject.Find("GUI Text 1");
-			GUIText ptextcomp= turn.GetComponent<GUIText> ()as GUIText;
+			GUIText ptextcomp= turn.GetComponent<GUIText> ();
 			ptextcomp.text = "Paddle Score:"+ (getscore.pscore+=1);
 			
 			// Uses the same win rule as the other paddle: exactly 10 on the shared count.

@@ -16,9 +16,9 @@ public class rightwalltrig : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter2D(Collision2D collision){
 		if (collision.gameObject.tag == "ball") { 
-			Ballcontrol getscore= collision.gameObject.GetComponent<Ballcontrol>()as Ballcontrol;
+			Ballcontrol getscore= collision.gameObject.GetComponent<Ballcontrol>();
 			GameObject turn = GameObject.Find("GUI Text");
-			GUIText textcomp= turn.GetComponent<GUIText> ()as GUIText;
+			GUIText textcomp= turn.GetComponent<GUIText> ();
 			textcomp.text = "Ball Score:"+ (getscore.score+=1);
 		
 			// Only an exact 10 loads "ballwin".
