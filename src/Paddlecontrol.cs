@@ -18,16 +18,14 @@ public class Paddlecontrol : MonoBehaviour {
 		float speed = 13;
 		float h = 0; 
 		float v= Input.GetAxis("Vertical1")*speed*Time.deltaTime;
-		Vector3 temp =  transform.position + new Vector3(h,v,0);
-		transform.position = temp;
+		transform.position += new Vector3(h,v,0);
 		}
 
 	void OnCollisionEnter2D(Collision2D collision)
 	{
 		if (collision.gameObject.tag == "ball") { 
 
-			GameObject turn = GameObject.Find("GUI Text 1");
-			GUIText ptextcomp= turn.GetComponent<GUIText> ();
+			GUIText ptextcomp= GameObject.Find("GUI Text 1").GetComponent<GUIText> ();
 			// Increments before the text is built, so the first hit shows 1.
 			ptextcomp.text = "Paddle Score:"+ (pscore+=1);
 		

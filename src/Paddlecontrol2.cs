@@ -14,8 +14,7 @@ public class Paddlecontrol2 : MonoBehaviour {
 		float speed = 10;
 		float h = 0; 
 		float v= Input.GetAxis("Vertical2")*speed*Time.deltaTime;
-		Vector3 temp =  transform.position + new Vector3(h,v,0);
-		transform.position = temp;
+		transform.position += new Vector3(h,v,0);
 			}
 
 	/// <summary>
@@ -27,8 +26,7 @@ public class Paddlecontrol2 : MonoBehaviour {
 
 			// Adds to the score on "Cube 1", so both paddles share one paddle count and one label.
 			Paddlecontrol getscore = GameObject.Find("Cube 1").GetComponent<Paddlecontrol>();
-			GameObject turn = GameObject.Find("GUI Text 1");
-			GUIText ptextcomp= turn.GetComponent<GUIText> ();
+			GUIText ptextcomp= GameObject.Find("GUI Text 1").GetComponent<GUIText> ();
 			ptextcomp.text = "Paddle Score:"+ (getscore.pscore+=1);
 			
 			// Uses the same win rule as the other paddle: exactly 10 on the shared count.

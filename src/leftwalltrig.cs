@@ -17,8 +17,7 @@ public class leftwalltrig : MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D collision){
 		if (collision.gameObject.tag == "ball") { 
 			Ballcontrol getscore= collision.gameObject.GetComponent<Ballcontrol>();
-			GameObject turn = GameObject.Find("GUI Text");
-			GUIText textcomp= turn.GetComponent<GUIText> ();
+			GUIText textcomp= GameObject.Find("GUI Text").GetComponent<GUIText> ();
 			textcomp.text = "Ball Score:"+ (getscore.score+=1);
 		
 			// Only an exact 10 loads "ballwin"; the right wall adds to the same count.
