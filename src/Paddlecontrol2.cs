@@ -10,6 +10,9 @@ public class Paddlecontrol2 : MonoBehaviour {
 		// Update is called once per frame
 		void Update () {
 		}
+		/// <summary>
+		/// Moves on "Vertical2" at speed 10, separately from the other paddle.
+		/// </summary>
 		void FixedUpdate(){
 		float speed = 10;
 		float h = 0; 
@@ -17,9 +20,6 @@ public class Paddlecontrol2 : MonoBehaviour {
 		transform.position += new Vector3(h,v,0);
 			}
 
-	/// <summary>
-	/// Moves on "Vertical2" at speed 10, separately from the other paddle.
-	/// </summary>
 	void OnCollisionEnter2D(Collision2D collision)
 	{
 		if (collision.gameObject.tag == "ball") { 
